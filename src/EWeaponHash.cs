@@ -6,7 +6,7 @@ namespace Police_Station_Armory_Loadouts_Creator.Types
     /// than counted from position, so entries can be reordered or inserted freely. An existing
     /// number must not be edited, since the number is the identity and the name is only its label.
     /// </summary>
-    internal enum EWeaponHash : uint
+    public enum EWeaponHash : uint
     {
         Unarmed = 2725352035u,
         Animal = 4194021054u,

@@ -10,7 +10,7 @@ namespace Police_Station_Armory_Loadouts_Creator.Types
     public class Item
     {
         [XmlElement]
-        public ItemType Type;
+        public EWeaponHash Type;
         [XmlElement]
         public WeaponComponent[] Components;
     }
