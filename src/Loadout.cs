@@ -66,7 +66,7 @@ namespace Police_Station_Armory_Loadouts_Creator.Types
         public static Loadout GetFromXML(string xmlFilePath)
         {
             var serializer = new XmlSerializer(typeof(Loadout));
-            var reader = new FileStream(xmlFilePath, FileMode.Open);
+            using var reader = new FileStream(xmlFilePath, FileMode.Open, FileAccess.Read);
             var result = (Loadout)serializer.Deserialize(reader);
             foreach (var item in result.Items)
             {

@@ -53,6 +53,19 @@ namespace Police_Station_Armory_Loadouts_Creator.Tests
         }
 
         [Fact]
+        public void GetFromXML_ReleasesTheFileWhenTheXmlIsMalformed()
+        {
+            var path = Path.GetTempFileName();
+            File.WriteAllText(path, "<Loadout><Items>");
+
+            Assert.Throws<InvalidOperationException>(() => Loadout.GetFromXML(path));
+
+            // A stream left open still holds its lock, so an unshared open fails.
+            File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
+            File.Delete(path);
+        }
+
+        [Fact]
         public void Description_ListsEachItemAndItsComponents()
         {
             var loadout = new Loadout
