@@ -85,7 +85,7 @@ namespace Police_Station_Armory_Loadouts_Creator.Types
         public static void WriteToXML(string xmlFilePath, Loadout loadout)
         {
             var serializer = new XmlSerializer(typeof(Loadout));
-            var writer = new StreamWriter(xmlFilePath);
+            using var writer = new StreamWriter(xmlFilePath);
 
             serializer.Serialize(writer, loadout);
             writer.Close();

@@ -32,6 +32,20 @@ namespace Police_Station_Armory_Loadouts_Creator.Tests
         }
 
         [Fact]
+        public void WriteToXML_ReleasesTheFileWhenSerializingFails()
+        {
+            var loadout = new Loadout();
+            loadout.Items.Add(new Item { Type = (EWeaponHash)5u, Components = new WeaponComponent[0] });
+            var path = Path.GetTempFileName();
+
+            Assert.Throws<InvalidOperationException>(() => Loadout.WriteToXML(path, loadout));
+
+            // A stream left open still holds its lock, so an unshared open fails.
+            File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
+            File.Delete(path);
+        }
+
+        [Fact]
         public void GetFromXML_GivesAnItemWithNoComponentsAnEmptyArray()
         {
             var path = Path.GetTempFileName();
