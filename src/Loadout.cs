@@ -77,8 +77,6 @@ namespace Police_Station_Armory_Loadouts_Creator.Types
                     item.Components = new WeaponComponent[0];
                 }
             }
-            reader.Close();
-            reader.Dispose();
             return result;
 
         }
@@ -88,8 +86,6 @@ namespace Police_Station_Armory_Loadouts_Creator.Types
             using var writer = new StreamWriter(xmlFilePath);
 
             serializer.Serialize(writer, loadout);
-            writer.Close();
-            writer.Dispose();
         }
     }
 }
